@@ -1,0 +1,41 @@
+using System;
+
+namespace DependencyInjection
+{
+    /// <summary>
+    /// Runs one order through validation, totalling and printing. The order passed to the
+    /// constructor is the one changed and reported on.
+    /// </summary>
+    public class OrderProcessor
+    {
+        private Order order;
+        public OrderProcessor(Order order)
+        {
+            this.order = order;
+        }
+
+        public void ProcessOrder()
+        {
+            Console.WriteLine("Process Started.");
+            ValidateOrder op = new ValidateOrder();
+            if (op.CheckAllDetails(order))
+            {
+                foreach (OrderDetail detail in order.Details)
+                {
+                    // TotalAmount is added to, never reset, so calling ProcessOrder twice on the
+                    // same order doubles the total.
+                    order.TotalAmount += detail.Item.Price * detail.Quantity;
+                }
+                // Printing happens after the loop so the printed total includes every line.
+                PrintOrder po = new PrintOrder();
+                po.PrintAllDetails(order);
+                Console.WriteLine(string.Format("Order : {0} has been processed.", order.Id));
+            }
+            else
+            {
+                Console.WriteLine(string.Format("Order : {0} processing failed.", order.Id));
+            }
+            Console.WriteLine("Process Ended.");
+        }
+    }
+}
