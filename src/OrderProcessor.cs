@@ -20,10 +20,9 @@ namespace DependencyInjection
             ValidateOrder op = new ValidateOrder();
             if (op.CheckAllDetails(order))
             {
+                order.TotalAmount = 0;
                 foreach (OrderDetail detail in order.Details)
                 {
-                    // TotalAmount is added to, never reset, so calling ProcessOrder twice on the
-                    // same order doubles the total.
                     order.TotalAmount += detail.Item.Price * detail.Quantity;
                 }
                 // Printing happens after the loop so the printed total includes every line.

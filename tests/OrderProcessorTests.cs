@@ -52,5 +52,30 @@ namespace DependencyInjection
             Assert.DoesNotContain("Product Name", output);
             Assert.Equal(0m, order.TotalAmount);
         }
+
+        [Fact]
+        public void ProcessingTheSameOrderTwiceKeepsItsTotal()
+        {
+            Order order = new Order();
+            order.Id = 7;
+            order.Details = new List<OrderDetail>();
+            order.Details.Add(new OrderDetail()
+            {
+                Item = new Product() { ProductName = "Pencil", Price = 2.50m },
+                Quantity = 3
+            });
+            order.Details.Add(new OrderDetail()
+            {
+                Item = new Product() { ProductName = "Eraser", Price = 4 },
+                Quantity = 1
+            });
+            OrderProcessor processor = new OrderProcessor(order);
+            processor.ProcessOrder();
+
+            string output = Capture(() => processor.ProcessOrder());
+
+            Assert.Contains(string.Format("TotalAmount : {0}", 11.50m), output);
+            Assert.Equal(11.50m, order.TotalAmount);
+        }
     }
 }
