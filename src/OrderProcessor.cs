@@ -17,8 +17,8 @@ namespace DependencyInjection
         public void ProcessOrder()
         {
             Console.WriteLine("Process Started.");
-            ValidateOrder op = new ValidateOrder();
-            if (op.CheckAllDetails(order))
+            ValidateOrder vo = new ValidateOrder();
+            if (vo.CheckAllDetails(order))
             {
                 order.TotalAmount = 0;
                 foreach (OrderDetail detail in order.Details)
